@@ -16,8 +16,8 @@ namespace CJsSanFierroVGangWars
             // The hash of the group name is taken once here, and every enemy in every wave and the
             // boss share it. Each wave relies on this group to turn hostile toward the player.
             EnemyRelationShipGroup = Function.Call<int>(Hash.GET_HASH_KEY, "HATES_PLAYER"); //Hates Player
-            // This is the only place this blip is created. OnTick removes it when the player
-            // arrives, and nothing in this file puts it back.
+            // OnTick removes this blip when the player arrives, and OnTick8 puts it back when the
+            // mission resets.
             startingSF1 = World.CreateBlip(new Vector3(-5316.439f, -1598.083f, 28.834f)); //Creates Blip At Start Location
             // Flags 2 to 8 start true so their stages stay idle. Initialized1 is left at its
             // default of false, so OnTick is the only stage running when the script loads.
@@ -761,7 +761,8 @@ namespace CJsSanFierroVGangWars
                     EnemyBoss.Delete(); //Deletes Enemy
                     UI.Notify("Mission Completed!");
                     // Clearing Initialized1 makes OnTick active again, so entering the start box a
-                    // second time repeats the whole mission. The start blip is not recreated here.
+                    // second time repeats the whole mission. The start blip is created again here.
+                    startingSF1 = World.CreateBlip(new Vector3(-5316.439f, -1598.083f, 28.834f)); //Creates Blip At Start Location
                     Initialized1 = false; //Turns OnTick Back On
                     Initialized8 = true; //Turns Off Ontick8
                 }
