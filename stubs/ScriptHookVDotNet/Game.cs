@@ -13,9 +13,10 @@ namespace GTA
         public static Player Player { get; private set; }
         public static bool IsScreenFadedOut { get; private set; }
 
+        // The game is running before any script is loaded: its world is not cleared here.
         static Game()
         {
-            NewGame();
+            NewPlayer();
         }
 
         // Starts a new game: an empty world and a player standing at the origin.
@@ -23,6 +24,11 @@ namespace GTA
         {
             World.Clear();
             IsScreenFadedOut = false;
+            NewPlayer();
+        }
+
+        static void NewPlayer()
+        {
             Player = new Player { Character = World.CreatePed(new Model(PedHash.Franklin), new Vector3(0f, 0f, 0f), 0f) };
         }
 

@@ -32,12 +32,6 @@ namespace GTA
             requestedModels.Clear();
         }
 
-        internal static Blip Add(Blip blip)
-        {
-            blips.Add(blip);
-            return blip;
-        }
-
         internal static void Remove(Blip blip)
         {
             blips.Remove(blip);
@@ -62,7 +56,9 @@ namespace GTA
 
         public static Blip CreateBlip(Vector3 position)
         {
-            return Add(new Blip(position));
+            Blip blip = new Blip(position);
+            blips.Add(blip);
+            return blip;
         }
 
         public static Vehicle CreateVehicle(Model model, Vector3 position, float heading)
