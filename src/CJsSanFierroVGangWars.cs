@@ -732,7 +732,8 @@ namespace CJsSanFierroVGangWars
 
                     Function.Call(Hash.SET_PED_RELATIONSHIP_GROUP_HASH, EnemyBoss, EnemyRelationShipGroup); //Relation
                     // The plus sign is unary, so this sets health to 10000 rather than adding to
-                    // it.
+                    // it. The maximum is raised first, as health is held to it.
+                    EnemyBoss.MaxHealth = 10000;
                     EnemyBoss.Health = +10000; //More Health
                     EnemyBoss.IsOnlyDamagedByPlayer = true; //Makes It So That You Need To Use Player To Kill Enemy Boss
                     // With ragdoll turned off, hits and explosions do not knock the boss down.

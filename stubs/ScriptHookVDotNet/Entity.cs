@@ -14,7 +14,10 @@ namespace GTA
         public int Handle { get; internal set; }
         public Model Model { get; }
         public Vector3 Position { get; set; }
-        public int Health { get; set; } = 100;
+        int health = 100;
+        // As in the game, health is held to the maximum health.
+        public int Health { get => health; set => health = System.Math.Min(value, MaxHealth); }
+        public int MaxHealth { get; set; } = 100;
         public bool IsDead => Health <= 0;
         public bool IsOnlyDamagedByPlayer { get; set; }
         // Made by a script, an entity is kept until it is marked as no longer needed.
